@@ -1,0 +1,22 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Buildings_Height : MonoBehaviour
+{
+
+	//
+	// Methods
+	//
+	// Use this for initialization
+	public virtual void Start()
+	{
+		// Random height only while play is on; buildings made when not playing keep their
+		// position.
+		if (Controller.canPlay == true) {
+			float y = Random.Range(-0.739f, 2.371f);
+			Vector3 position = transform.position;
+			float num = position.y = y;
+			Vector3 num2 = (transform.position = position);
+		}
+	}
+}

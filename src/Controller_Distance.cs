@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Controller_Distance : MonoBehaviour {
+
+	void Main () {} 
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Finish : MonoBehaviour
+{
+
+	//
+	// Methods
+	//
+	// Use this for initialization
+	public virtual void Start()
+	{
+		// Destroys itself at start, so OnTriggerEnter can never run.
+		Object.Destroy(gameObject);
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == "Player") {
+			Controller.complete = true;
+			other.SendMessage("Finish", SendMessageOptions.DontRequireReceiver);
+		}
+	}
+}

@@ -1,0 +1,103 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour
+{
+
+	//
+	// Fields
+	//
+	public float native_width = 1920f;
+
+	public float native_height = 1080f;
+
+	public float xPositionPortrait = 1f;
+
+	public float yPositionPortrait = 1f;
+
+	public float xSizePortrait = 1f;
+
+	public float ySizePortrait = 1f;
+
+	public float xPositionLandScape = 1f;
+
+	public float yPositionLandScape = 1f;
+
+	public float xSizeLandScape = 1f;
+
+	public float ySizeLandScape = 1f;
+
+	public GUISkin guiSkin;
+
+	public GUIStyle style_1;
+
+	public int depth = 1;
+
+	public bool magnet = true;
+
+	public GameObject magnetGUI_Star;
+
+	//
+	// Methods
+	//
+	public virtual void Start()
+	{
+		// The star flashes once when the magnet starts and again at MagnetEnd.
+		Object.Instantiate(magnetGUI_Star);
+		Controller.magnet = true;
+	}
+
+	// Update is called once per frame
+	public virtual void Update()
+	{
+		float deltaTime = Time.deltaTime;
+		// Both sizes grow by 6 and 10 per second from 1, so the size checks below at -1 only pass
+		// if the inspector sets a start below -1 or a negative rate.
+		ySizePortrait += 6 * deltaTime;
+		float deltaTime2 = Time.deltaTime;
+		ySizeLandScape += 10 * deltaTime2;
+		if (ySizePortrait <= -1 && magnet == true) {
+			magnet = false;
+			// The magnet flag is cleared first so the parent is destroyed and MagnetEnd runs once,
+			// even if both sizes cross -1 in the same frame.
+			Object.Destroy(transform.parent.gameObject);
+			MagnetEnd();
+		}
+		if (ySizeLandScape <= -1 && magnet == true) {
+			magnet = false;
+			Object.Destroy(transform.parent.gameObject);
+			MagnetEnd();
+		}
+	}
+
+	public virtual void MagnetEnd()
+	{
+		Object.Instantiate(magnetGUI_Star);
+		Object.Destroy(gameObject);
+		Controller.magnet = false;
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.depth = depth;
+		GUI.skin = guiSkin;
+		// Scale maps the 1920x1080 design layout onto the real screen; at 960 wide the scale is
+		// 0.5.
+		float num = Screen.width / native_width;
+		float num2 = Screen.height / native_height;
+		Vector3 vector = new Vector3(0, 0, 0);
+		Quaternion identity = Quaternion.identity;
+		Vector3 vector2 = new Vector3(num, num2, 1);
+		GUI.matrix = Matrix4x4.TRS(vector, identity, vector2);
+		// An 800-wide screen is treated as landscape whatever its orientation.
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
+			// Draws a bar whose height is the growing size; the empty label leaves only the style
+			// graphic.
+			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1)) {
+				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+			}
+		} else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1)) {
+			SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+		}
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// High-speed readout that also adds up Controller.highSpeed while the bike goes faster than 40.
+/// </summary>
+[Serializable]
+public class GamePlay_Info_HighSpeed : MonoBehaviour
+{
+    public float native_width;
+    public float native_height;
+    public float xPositionPortrait;
+    public float yPositionPortrait;
+    public float xSizePortrait;
+    public float ySizePortrait;
+    public float xPositionLandScape;
+    public float yPositionLandScape;
+    public float xSizeLandScape;
+    public float ySizeLandScape;
+    public GUISkin guiSkin;
+    public GUIStyle style_1;
+    public int depth;
+    public string text;
+    public GamePlay_Info_HighSpeed()
+    {
+        this.native_width = 1920;
+        this.native_height = 1080;
+        this.xPositionPortrait = 1;
+        this.yPositionPortrait = 1;
+        this.xSizePortrait = 1;
+        this.ySizePortrait = 1;
+        this.xPositionLandScape = 1;
+        this.yPositionLandScape = 1;
+        this.xSizeLandScape = 1;
+        this.ySizeLandScape = 1;
+        this.depth = 1;
+    }
+    public void OnGUI()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+        var rx = Screen.width / native_width;
+        var ry = Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
+        if (Screen.width == 800 || Screen.orientation == (ScreenOrientation.LandscapeLeft) || Screen.orientation == (ScreenOrientation.LandscapeRight) || Screen.orientation == (ScreenOrientation.LandscapeLeft))
+        {
+            // A click sends "Button" to this object's components; with no receiver nothing
+            // happens.
+            if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+                SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+        }
+        else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+            SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+    }
+    public void Update()
+    {
+        var zero = true;
+        // Speeds of 40 or less add nothing; above that, speed times elapsed seconds is added, e.g.
+        // speed 50 for one second adds 50.
+        if ((Controller.canPlay == zero) && (!Controller.crashed) && (!(Controller.speed <= 40)))
+            Controller.highSpeed += Controller.speed * Time.deltaTime;
+        text = Controller.highSpeed.ToString("F0");
+    }
+}

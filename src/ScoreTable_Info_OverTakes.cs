@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shows the overtake count as a clickable button that forwards a "Button" message.
+/// </summary>
+[Serializable]
+public class ScoreTable_Info_OverTakes : MonoBehaviour
+{
+	public float native_width = 1920;
+	public float native_height = 1080;
+	public float xPositionPortrait = 1f;
+	public float yPositionPortrait = 1f;
+	public float xSizePortrait = 1f;
+	public float ySizePortrait = 1f;
+	public float xPositionLandScape = 1f;
+	public float yPositionLandScape = 1f;
+	public float xSizeLandScape = 1f;
+	public float ySizeLandScape = 1f;
+	public GUISkin guiSkin;
+	public GUIStyle style_1;
+	public int depth = 1;
+	
+	public string text;
+	
+	
+	public void  OnGUI (){		
+		GUI.depth = depth;
+		GUI.skin = guiSkin;
+		// Scale factors map 1920x1080 design units to pixels, for example 0.667 at 1280x720.
+		float GuiMatrix_Hwidth  = Screen.width / native_width;
+		float GuiMatrix_Vheight  = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS( new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (GuiMatrix_Hwidth, GuiMatrix_Vheight, 1));
+		
+		// An 800-pixel-wide screen takes the landscape rect regardless of orientation.
+		if((Screen.width == 800)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeRight)){
+			if(GUI.Button (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),text, style_1))
+				this.SendMessage("Button",SendMessageOptions.DontRequireReceiver);
+			
+		}else{
+			if(GUI.Button (new Rect (xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait),text, style_1))
+				this.SendMessage("Button",SendMessageOptions.DontRequireReceiver);
+		}
+	}
+	
+	public void  Update (){
+		// Refreshed each frame and shown with no decimals.
+		text = Controller.overtakes.ToString("F0");
+	}
+}

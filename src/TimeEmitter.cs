@@ -1,0 +1,59 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class TimeEmitter : MonoBehaviour
+{
+
+	//
+	// Fields
+	//
+	public GameObject[] money;
+
+	public int moneyQTY = 3;
+
+	public float Interval = 1.0f;
+
+	public int IntervalA = 1;
+
+	public int IntervalB = 2;
+
+	//
+	// Methods
+	//
+	// Use this for initialization
+	public IEnumerator Start()
+	{
+		yield return new WaitForSeconds(Interval);
+		// The first pickup waits Interval seconds, then spawning repeats forever.
+		StartCoroutine(Emitter());
+	}
+
+	public IEnumerator Emitter()
+	{
+		for (; true; ) {
+			float x = transform.position.x;
+			// Int Range excludes moneyQTY, so keep it at or below money.Length.
+			GameObject gameObject = (GameObject)Object.Instantiate(money[Random.Range(0, moneyQTY)]);
+			float x2 = x;
+			Vector3 position = gameObject.transform.position;
+			float num = position.x = x2;
+			Vector3 num2 = (gameObject.transform.position = position);
+			float z = transform.position.z;
+			float z2 = z;
+			Vector3 position2 = gameObject.transform.position;
+			float num3 = position2.z = z2;
+			Vector3 num4 = (gameObject.transform.position = position2);
+			// With the defaults 1 and 2 the wait is always one second.
+			yield return new WaitForSeconds(Random.Range(IntervalA, IntervalB));
+		}
+	}
+
+	public virtual void Update()
+	{
+		// This emitter lives only in gameMode 3; any other mode removes it and its parent.
+		if (Controller.gameMode != 3) {
+			Object.Destroy(transform.parent.gameObject);
+		}
+	}
+}

@@ -1,0 +1,89 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class TimesUp : MonoBehaviour
+{
+
+	//
+	// Fields
+	//
+	public float native_width = 1920f;
+
+	public float native_height = 1080f;
+
+	public float xPositionPortrait = 1f;
+
+	public float yPositionPortrait = 1f;
+
+	public float xSizePortrait = 1f;
+
+	public float ySizePortrait = 1f;
+
+	public float xPositionLandScape = 1f;
+
+	public float yPositionLandScape = 1f;
+
+	public float xSizeLandScape = 1f;
+
+	public float ySizeLandScape = 1f;
+
+	public float startX;
+
+	public GUISkin guiSkin;
+
+	public GUIStyle style_1;
+
+	public int depth = 1;
+
+	public string text;
+
+	public float textCount;
+
+	//
+	// Methods
+	//
+	public virtual void OnGUI()
+	{
+		GUI.depth = depth;
+		GUI.skin = guiSkin;
+		float num = Screen.width / native_width;
+		float num2 = Screen.height / native_height;
+		Vector3 vector = new Vector3(0, 0, 0);
+		Quaternion identity = Quaternion.identity;
+		Vector3 vector2 = new Vector3(num, num2, 1);
+		GUI.matrix = Matrix4x4.TRS(vector, identity, vector2);
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
+			Rect rect = new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape);
+			string text = this.text;
+			GUIStyle style_ = style_1;
+			GUI.Box(rect, text, style_);
+		} else {
+			Rect rect2 = new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait);
+			string text2 = this.text;
+			GUIStyle style_2 = style_1;
+			GUI.Box(rect2, text2, style_2);
+		}
+	}
+
+	public IEnumerator Start()
+	{
+		// Stores the layout x, then starts 500 off the left edge so Update can slide in from
+		// there.
+		startX = xPositionLandScape;
+		xPositionLandScape = -500;
+		// Destroys the parent after 3 seconds.
+		yield return new WaitForSeconds(3);
+		Object.Destroy(transform.parent.gameObject);
+	}
+
+	public virtual void Update()
+	{
+		if (xPositionLandScape < startX) {
+			float deltaTime = Time.deltaTime;
+			// Slides in at 1000 design pixels per second and may go past startX by up to one
+			// frame's step.
+			xPositionLandScape += 1000 * deltaTime;
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Times_Trigger : MonoBehaviour
+{
+
+	//
+	// Fields
+	//
+	public GameObject effect;
+
+	public Transform player;
+
+	public GameObject star;
+
+	//
+	// Methods
+	//
+	// Use this for initialization
+	public virtual void Start()
+	{
+		player = GameObject.Find("Player").transform;
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		// Unlike coins, this fires even when canPlay is false.
+		if (other.tag == "Player") {
+			// The star and effect are spawned before the pickup destroys itself.
+			Object.Instantiate(star);
+			GameObject effectObject = (GameObject)Object.Instantiate(effect);
+			Vector3 position = transform.position;
+			Vector3 position2 = effectObject.transform.position = position;
+			other.SendMessage("Times", SendMessageOptions.DontRequireReceiver);
+			Object.Destroy(this.gameObject);
+		}
+	}
+}
