@@ -265,6 +265,9 @@ public class Controller : MonoBehaviour
 	
 	IEnumerator Start () {
 		
+		// The saved values, Music among them, are read before the music is started or stopped.
+		GetInt();
+		
 		//Music
 		//=======
 		if (music == 0)
@@ -272,8 +275,6 @@ public class Controller : MonoBehaviour
 		else 
 			MusicOff ();
 		//========
-		
-		GetInt();
 		
 		// The controller, and with it the music source, survives the level loads below.
 		DontDestroyOnLoad (transform.gameObject);
@@ -328,8 +329,8 @@ public class Controller : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Missing keys read as 0 (or an empty string for Controls), which overwrites the defaults set
-	/// in the declarations, such as controls = "Buttons".
+	/// Missing keys read as 0, which overwrites the defaults set in the declarations; a missing
+	/// Controls reads as its declared default, "Buttons".
 	/// </summary>
 	public void GetInt ()
 	{
@@ -377,7 +378,7 @@ public class Controller : MonoBehaviour
 		//Misc
 		//========
 		rate = PlayerPrefs.GetInt ("Rate");
-		controls = PlayerPrefs.GetString ("Controls");
+		controls = PlayerPrefs.GetString ("Controls", "Buttons");
 		music = PlayerPrefs.GetInt ("Music");
 		//========
 	}

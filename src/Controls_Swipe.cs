@@ -56,6 +56,17 @@ public class Controls_Swipe : MonoBehaviour {
 					// never matches.
 					StartCoroutine(Jump());
 				}
+
+				// Down, left and right are judged the same way: the main axis past zero and the
+				// other within ±0.5.
+				if(currentSwipe.y < 0 && currentSwipe.x > -0.50f && currentSwipe.x < 0.50f)
+					StartCoroutine(Crouch());
+
+				if(currentSwipe.x < 0 && currentSwipe.y > -0.50f && currentSwipe.y < 0.50f)
+					StartCoroutine(Left());
+
+				if(currentSwipe.x > 0 && currentSwipe.y > -0.50f && currentSwipe.y < 0.50f)
+					StartCoroutine(Right());
 	        }
 	 	}
 

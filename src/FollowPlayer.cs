@@ -28,8 +28,8 @@ public class FollowPlayer : MonoBehaviour {
 	
 		bool kd = true;
 		
-		// The crash check reads Player_Handle.crashed, which is separate from Controller.crashed;
-		// when it is true the follower stops where it is.
+		// Once the player has crashed (Player_Handle.crashed, set with Controller.crashed), the
+		// follower stops where it is.
 		if (Player_Handle.crashed == false)
 		{
 			// Each ticked axis is set to the player's position plus its offset (default 10);

@@ -36,7 +36,7 @@ public class GamePlayController : MonoBehaviour
 		
 		Controller.crashed = false;
 		
-		Controller.isPaused = false;
+		Controller.paused = false;
 		
 		Controller.canPlay = false;
 		

@@ -18,9 +18,14 @@ public class Pause_Button_Play : MonoBehaviour
 	}
 	
 	public void  Update (){
-		// Escape while the pause menu exists goes straight to the main menu, leaving time scale
-		// and volume as they are.
+		// Escape while the pause menu exists goes straight to the main menu, undoing the pause as
+		// the home button does.
 		if(Input.GetKeyUp(KeyCode.Escape))
+		{
+			AudioListener.volume = 1;
+			Controller.paused = false;
+			Time.timeScale = 1;
 			Application.LoadLevel("MainMenu");
+		}
 	}
 }

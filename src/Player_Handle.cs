@@ -218,6 +218,7 @@ public class Player_Handle : MonoBehaviour {
 
 			Controller.canPlay  = false;
 			crashed				= true;
+			Controller.crashed	= true;
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(audio_crash);
  			player_Object.GetComponent<Animation>().Play("Player_Crash");
@@ -243,6 +244,7 @@ public class Player_Handle : MonoBehaviour {
 		{
 			Controller.canPlay			= false;
 			crashed						= true;
+			Controller.crashed			= true;
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(audio_fall);
  			player_Object.GetComponent<Animation>().Play("Player_Crash");

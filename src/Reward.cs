@@ -4,11 +4,11 @@ using UnityEngine;
 public class Reward : MonoBehaviour {
 
 	/// <summary>
-	/// Every Start adds 10000 to the in-memory total; nothing here saves it.
+	/// Every Start adds 10000 to the coins, Controller.totalAmount; nothing here saves it.
 	/// </summary>
 	void Start () {
 		
-		Controller.totalMoney+=10000;
+		Controller.totalAmount+=10000;
 		
 	}
 	void Main () {} 
