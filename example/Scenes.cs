@@ -10,7 +10,6 @@ public static class Scenes
 
 	public static void Register ()
 	{
-		Engine.scenes.Clear ();
 		Add ("Start", StartScene);
 		Add ("MainMenu", () => LoadingHome (null));
 		Add ("Selection", Selection);

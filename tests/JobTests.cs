@@ -336,6 +336,10 @@ public class JobTests
 		Assert.Equal (2, Character_Move.position);
 		Do ("wait 0.2", "key left", "wait 0.2", "key left");
 		Assert.Equal (1, Character_Move.position);
+		Do ("enter CanRotate_Trigger", "wait 0.1");
+		Assert.True (Character_Move.canRotate);
+		Do ("leave CanRotate_Trigger");
+		Assert.False (Character_Move.canRotate);
 		Rect right = Shown ("Button_Right").rect;
 		Do ("hold " + (right.x + 10) + " " + (right.y + 10) + " 1");
 		Assert.Equal (3, Character_Move.position);
