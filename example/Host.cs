@@ -52,8 +52,7 @@ public static class Host
 	static void Pointer (TouchPhase phase, Vector2 position, Vector2 delta)
 	{
 		Input.Pointer (phase, position, delta);
-		Engine.Frame (Step);
-		Input.Release ();
+		Frame ();
 	}
 
 	// Runs one command; false when it is not understood.

@@ -23,9 +23,7 @@ namespace UnityEngine
 		internal static List<GameObject> objects = new List<GameObject> ();
 		internal static List<Coroutine> coroutines = new List<Coroutine> ();
 		internal static List<Object> destroyQueue = new List<Object> ();
-		internal static List<KeyValuePair<GameObject, Collider>> contacts = new List<KeyValuePair<GameObject, Collider>> ();
-		internal static List<string> contactEvents = new List<string> ();
-		internal static List<KeyValuePair<GameObject, Collider>> contactChanges = new List<KeyValuePair<GameObject, Collider>> ();
+		static List<Contact> contacts = new List<Contact> (), contactChanges = new List<Contact> ();
 		internal static int loadedLevel, pendingLoad = -1, frameCount;
 		internal static double clock;
 		internal static MonoBehaviour drawing;
@@ -35,7 +33,7 @@ namespace UnityEngine
 		public static void Reset ()
 		{
 			objects.Clear (); coroutines.Clear (); destroyQueue.Clear (); contacts.Clear ();
-			contactEvents.Clear (); contactChanges.Clear (); log.Clear (); errors.Clear (); drawn.Clear ();
+			contactChanges.Clear (); log.Clear (); errors.Clear (); drawn.Clear ();
 			scenes.Clear ();
 			quit = false; loadedLevel = 0; pendingLoad = -1; frameCount = 0; clock = 0;
 			Time.timeScale = 1; Time.deltaTime = 0; AudioListener.volume = 1;
@@ -75,8 +73,14 @@ namespace UnityEngine
 		// The host's physics: the collider touches (or leaves) the trigger of the object.
 		public static void Touch (GameObject trigger, Collider other, bool enter)
 		{
-			contactChanges.Add (new KeyValuePair<GameObject, Collider> (trigger, other));
-			contactEvents.Add (enter ? "OnTriggerEnter" : "OnTriggerExit");
+			contactChanges.Add (new Contact { trigger = trigger, other = other, enter = enter });
+		}
+
+		class Contact
+		{
+			public GameObject trigger;
+			public Collider other;
+			public bool enter;
 		}
 
 		public static void Frame (float seconds)
@@ -124,16 +128,15 @@ namespace UnityEngine
 
 		static void Contacts ()
 		{
-			for (int i = 0; i < contactChanges.Count; i++) {
-				KeyValuePair<GameObject, Collider> contact = contactChanges [i];
-				if (contactEvents [i] == "OnTriggerEnter") contacts.Add (contact); else contacts.Remove (contact);
-				if (contact.Key && contact.Value) Send (contact.Key, contactEvents [i], contact.Value, false);
+			foreach (Contact change in contactChanges) {
+				contacts.RemoveAll (c => c.trigger == change.trigger && c.other == change.other);
+				if (change.enter) contacts.Add (change);
+				if (change.trigger && change.other) Send (change.trigger, change.enter ? "OnTriggerEnter" : "OnTriggerExit", change.other, false);
 			}
 			contactChanges.Clear ();
-			contactEvents.Clear ();
-			contacts.RemoveAll (c => !c.Key || !c.Value);
-			foreach (KeyValuePair<GameObject, Collider> contact in contacts.ToArray ())
-				Send (contact.Key, "OnTriggerStay", contact.Value, false);
+			contacts.RemoveAll (c => !c.trigger || !c.other);
+			foreach (Contact contact in contacts.ToArray ())
+				Send (contact.trigger, "OnTriggerStay", contact.other, false);
 		}
 
 		static void Each (string callback)
