@@ -555,17 +555,15 @@ public class JobTests
 		log = Log ();
 		Assert.Contains ("ads: show asked", log);
 		Assert.Contains ("spawn CrossPromotion(Clone)", log);
-		int shows = 0, promotions = 0;
+		// The ad on four starts in five and the cross-promotion on the fifth; the other
+		// cross-promotion on the first start and the tenth.
 		for (int start = 2; start <= 10; start++) {
 			Tap ("MainMenu_Button_Shop");
 			Do ("key escape", "wait 0.3", "wait 2.1");
 			log = Log ();
-			if (log.Contains ("ads: show asked")) shows++;
-			promotions += log.Split ("spawn CrossPromotion(Clone)").Length - 1;
-			if (start == 5) Assert.Equal (3, shows);
+			Assert.Equal (start % 5 != 0, log.Contains ("ads: show asked"));
+			Assert.Equal (start == 10 ? 2 : start == 5 ? 1 : 0, log.Split ("spawn CrossPromotion(Clone)").Length - 1);
 		}
-		Assert.Equal (7, shows);
-		Assert.Equal (3, promotions);
 	}
 
 	[Fact]
