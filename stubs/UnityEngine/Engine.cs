@@ -166,6 +166,7 @@ namespace UnityEngine
 			pendingLoad = -1;
 			foreach (GameObject go in objects.ToArray ())
 				if (go.transform.parent == null && !go.kept) Kill (go);
+			drawn.Clear ();
 			LoadScene (index);
 		}
 
