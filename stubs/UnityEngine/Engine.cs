@@ -161,6 +161,7 @@ namespace UnityEngine
 				}
 			}
 			destroyQueue.Clear ();
+			PlayerPrefs.Write ();
 			if (pendingLoad < 0) return;
 			int index = pendingLoad;
 			pendingLoad = -1;
@@ -311,15 +312,18 @@ namespace UnityEngine
 		public static float Range (float min, float max) { return min + (float) source.NextDouble () * (max - min); }
 	}
 
-	// Saved values live in a text file (one "key<TAB>i|s<TAB>value" a line), written at each change.
+	// Saved values live in a text file (one "key<TAB>i|s<TAB>value" a line), written at the end of a
+	// frame that changed them.
 	public static class PlayerPrefs
 	{
 		static string path;
+		static bool changed;
 		static Dictionary<string, string> values = new Dictionary<string, string> ();
 
 		public static void Open (string file)
 		{
 			path = file;
+			changed = false;
 			values.Clear ();
 			if (System.IO.File.Exists (file))
 				foreach (string line in System.IO.File.ReadAllLines (file)) {
@@ -351,7 +355,13 @@ namespace UnityEngine
 			List<string> log = Engine.log;
 			if (log.Count > 0 && log [log.Count - 1].StartsWith ("save ")) log [log.Count - 1] += ", " + line;
 			else Engine.Log ("save " + line);
-			if (path == null) return;
+			changed = true;
+		}
+
+		internal static void Write ()
+		{
+			if (!changed || path == null) return;
+			changed = false;
 			List<string> lines = new List<string> ();
 			foreach (KeyValuePair<string, string> pair in values)
 				lines.Add (pair.Key + "\t" + pair.Value [0] + "\t" + pair.Value.Substring (1));
