@@ -29,8 +29,7 @@ public class JobTests
 	public void Job02_ProgressIsSavedReadBackAndReset ()
 	{
 		Home ("TotalAmount=25000", "level02=1", "level=2");
-		Tap ("MainMenu_Button_Shop");
-		Do ("wait 0.1");
+		Shop ();
 		Tap ("Selection_Button_Right");
 		Do ("wait 0.1");
 		Tap ("Selection_Button_BuyNow");
@@ -124,8 +123,7 @@ public class JobTests
 	public void Job06_BrowseCharactersAndSpinThePreview ()
 	{
 		Home ("TotalAmount=1234");
-		Tap ("MainMenu_Button_Shop");
-		Do ("wait 0.1");
+		Shop ();
 		Assert.Equal ("10000", Text ("Selection_Info_Price"));
 		Assert.Equal ("1234", Text ("Selection_Info_TotalAmount"));
 		Tap ("Selection_Button_Right");
@@ -151,8 +149,7 @@ public class JobTests
 	public void Job07_BuyACharacterWithMoreCoinsThanItsPrice ()
 	{
 		Home ("TotalAmount=25000");
-		Tap ("MainMenu_Button_Shop");
-		Do ("wait 0.1");
+		Shop ();
 		Assert.Null (Shown ("Selection_Button_BuyNow"));
 		Tap ("Selection_Button_Right");
 		Do ("wait 0.1");
@@ -175,8 +172,7 @@ public class JobTests
 	public void Job08_LeaveTheSelection ()
 	{
 		Home ();
-		Tap ("MainMenu_Button_Shop");
-		Do ("wait 0.1");
+		Shop ();
 		Tap ("Selection_Button_Play");
 		Assert.Equal ("Location", Scene);
 		Do ("key escape");
@@ -185,8 +181,7 @@ public class JobTests
 		Tap ("Selection_Button_Home");
 		Assert.Equal ("MainMenu", Scene);
 		Do ("wait 0.3");
-		Tap ("MainMenu_Button_Shop");
-		Do ("wait 0.1");
+		Shop ();
 		Tap ("Selection_Button_Right");
 		Tap ("Selection_Button_Right");
 		Do ("key escape");
@@ -195,8 +190,7 @@ public class JobTests
 		Assert.Equal ("Level_01", Scene);
 
 		Home ("Player03=1");
-		Tap ("MainMenu_Button_Shop");
-		Do ("wait 0.1");
+		Shop ();
 		Tap ("Selection_Button_Right");
 		Tap ("Selection_Button_Right");
 		Tap ("Selection_Button_Back_GUI");

@@ -9,8 +9,7 @@ public class RuleTests
 	public void PricesNeedStrictlyMoreCoinsThanThePrice ()
 	{
 		Home ("TotalAmount=20000");
-		Tap ("MainMenu_Button_Shop");
-		Do ("wait 0.1");
+		Shop ();
 		Tap ("Selection_Button_Right");
 		Do ("wait 0.1");
 		Tap ("Selection_Button_BuyNow");

@@ -73,11 +73,17 @@ static class World
 		Do ("wait 0.3");
 	}
 
+	// The character shop, opened from the level's menu.
+	public static void Shop ()
+	{
+		Tap ("MainMenu_Button_Shop");
+		Do ("wait 0.1");
+	}
+
 	public static void Location (params string[] saved)
 	{
 		Home (saved);
-		Tap ("MainMenu_Button_Shop");
-		Do ("wait 0.1");
+		Shop ();
 		Tap ("Selection_Button_Play");
 		Do ("wait 0.1");
 		Assert.Equal ("Location", Scene);
