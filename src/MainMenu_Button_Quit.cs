@@ -13,12 +13,12 @@ public class MainMenu_Button_Quit : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Quitting is allowed only from a menu state: no dialog open, not playing, not crashed. State
-	/// is saved first through "SetInt".
+	/// Quitting is allowed only from a menu state: no dialog open, not playing, not paused, not
+	/// crashed. State is saved first through "SetInt".
 	/// </summary>
 	public virtual IEnumerator Button ()
 	{
-		if (!Controller.showingQuestion && !Controller.canPlay && !Player_Handle.crashed)
+		if (!Controller.showingQuestion && !Controller.canPlay && !Controller.paused && !Player_Handle.crashed)
 		{
 			controller.SendMessage("SetInt", SendMessageOptions.DontRequireReceiver);
 			// The short wait gives the save message time to finish before the app quits.
@@ -30,7 +30,7 @@ public class MainMenu_Button_Quit : MonoBehaviour
 	public virtual void Update ()
 	{
 		// Unlike Button, the Escape path quits immediately after the save message, with no wait.
-		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.showingQuestion && !Controller.canPlay && !Player_Handle.crashed)
+		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.showingQuestion && !Controller.canPlay && !Controller.paused && !Player_Handle.crashed)
 		{
 			controller.SendMessage("SetInt", SendMessageOptions.DontRequireReceiver);
 			Application.Quit();

@@ -490,6 +490,7 @@ public class JobTests
 
 		Run ();
 		Do ("key escape", "wait 0.1", "key escape");
+		Assert.False (Engine.quit);
 		Assert.Equal ("MainMenu", Scene);
 		Do ("wait 0.3");
 		Assert.Equal ("Level_01", Scene);

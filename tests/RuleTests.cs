@@ -25,7 +25,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void MenuButtonsDoNothingWhileTheRateQuestionShows ()
+	public void MenuButtonsAndPlayDoNothingWhileTheRateQuestionShows ()
 	{
 		Home ("Rate=3");
 		Log ();
@@ -33,10 +33,16 @@ public class RuleTests
 		Tap ("MainMenu_Button_Config");
 		Tap ("MainMenu_Button_GPGS");
 		Tap ("MainMenu_Button_Quit");
+		Tap ("Button_Play");
 		Do ("wait 0.5");
 		Assert.Equal ("Level_01", Scene);
 		Assert.DoesNotContain ("spawn", Log ());
 		Assert.False (Engine.quit);
+		Assert.False (Controller.canPlay);
+		Tap ("Question_Rate_Button_Exit");
+		Do ("wait 0.1");
+		Tap ("Button_Play");
+		Assert.True (Controller.canPlay);
 	}
 
 	[Fact]
