@@ -137,8 +137,19 @@ public static class Host
 		StringBuilder text = new StringBuilder ("[" + Engine.sceneName + "]\n");
 		foreach (Drawn d in Engine.drawn)
 			text.Append ("  " + d.kind + " " + d.owner + (d.text == "" ? "" : " \"" + d.text + "\"") + (d.kind == "text" ? "" : " " + d.rect) + "\n");
+		string world = Where ("Player_Object") + Where ("Main Camera");
+		if (world != "") text.Append ("  world" + world + "\n");
 		foreach (string line in Engine.log) text.Append ("  * " + line + "\n");
 		Engine.log.Clear ();
 		return text.ToString ();
+	}
+
+	// " NAME x,y,z" of a scene object's world position, or "" while there is none.
+	static string Where (string name)
+	{
+		GameObject go = GameObject.Find (name);
+		if (go == null) return "";
+		Vector3 p = go.transform.position;
+		return " " + name + " " + p.x.ToString ("0.00") + "," + p.y.ToString ("0.00") + "," + p.z.ToString ("0.00");
 	}
 }

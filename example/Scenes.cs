@@ -276,15 +276,18 @@ public static class Scenes
 		Collider groundCollider = With<Collider> (ground);
 		groundCollider.size = new Vector3 (40, 0, 1000000);
 		Player (groundCollider, loadingHome, loadingRestart);
+		// MainCamera holds the holder at x 1.67, y 3; the camera in it follows the player's z 6 behind,
+		// and stops where it is on a crash.
 		GameObject holder = Obj ("Camera_Holder");
-		FollowPlayer follow = With<FollowPlayer> (holder);
+		MainCamera place = With<MainCamera> (holder);
+		place.x_Landscape = place.x_Portrait = 1.67f;
+		place.y_Landscape = place.y_Portrait = 3;
+		place.z_Landscape = place.z_Portrait = -6;
+		GameObject camera = Obj ("Main Camera", holder);
+		FollowPlayer follow = With<FollowPlayer> (camera);
 		follow.z = true;
 		follow.zDistance = -6;
-		MainCamera camera = With<MainCamera> (Obj ("Main Camera", holder));
-		camera.x_Landscape = camera.x_Portrait = 1.67f;
-		camera.y_Landscape = camera.y_Portrait = 3;
-		camera.z_Landscape = camera.z_Portrait = -6;
-		With<ViewPoint> (Obj ("ViewPoint", holder));
+		With<ViewPoint> (Obj ("ViewPoint", camera));
 		// Two section prefabs that spawn each other, so no prefab holds a reference to itself.
 		GameObject[] a = new GameObject[12], b = new GameObject[12];
 		GameObject roadA = Prefab (Road ("Road_A", b)), roadB = Prefab (Road ("Road_B", a));
@@ -326,6 +329,7 @@ public static class Scenes
 		With<Rigidbody> (player);
 
 		GameObject rider = Obj ("Rider", player);
+		rider.transform.localPosition = new Vector3 (0, 0, 0);
 		With<LookAt> (rider);
 		With<LookAt_Player_Object> (rider);
 		GameObject emitter = Obj ("Player_Emitter", rider);
@@ -334,13 +338,18 @@ public static class Scenes
 		Skate_Instantiate skates = With<Skate_Instantiate> (Obj ("Skate", rider));
 		characters.player = new GameObject[10];
 		skates.skate = new GameObject[10];
+		// The character and skate prefabs stand where the player starts, so that they ride level with
+		// it; the character slides to the lane as the rider does.
 		for (int i = 0; i < 10; i++) {
 			GameObject character = Obj ("Character_" + (i + 1).ToString ("00"));
+			character.transform.position = player.transform.position;
 			With<Player_Object> (character);
+			With<LookAt> (character);
 			With<Animation> (character);
 			Dress (With<Player_Texture> (character), character);
 			characters.player [i] = Prefab (character);
 			GameObject skate = Obj ("Skate_" + (i + 1).ToString ("00"));
+			skate.transform.position = player.transform.position;
 			With<Player_Selection_SkateBoard> (skate);
 			skates.skate [i] = Prefab (skate);
 		}

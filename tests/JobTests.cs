@@ -298,11 +298,14 @@ public class JobTests
 	public void Job13_RideSpawnsAndRemovesSectionsAndTheCameraFollows ()
 	{
 		Run ();
-		Transform player = GameObject.Find ("Player").transform;
-		float z = player.position.z;
+		Transform player = GameObject.Find ("Player").transform, model = GameObject.Find ("Player_Object").transform;
+		Transform camera = GameObject.Find ("Main Camera").transform;
+		float z = model.position.z;
 		Do ("wait 1");
-		Assert.InRange (player.position.z - z, 6.5f, 7.5f);
-		Assert.Equal (player.position.z - 6, GameObject.Find ("Camera_Holder").transform.position.z, 2);
+		Assert.InRange (model.position.z - z, 6.5f, 7.5f);
+		Assert.Equal (player.position.y, model.position.y, 2);
+		Assert.Equal (model.position.z - 6, camera.position.z, 2);
+		Assert.Equal (3, camera.position.y, 2);
 		Do ("enter Level_Creator");
 		GameObject next = GameObject.Find ("Road_A(Clone)");
 		Assert.InRange (next.transform.position.z, 21, 25);
@@ -322,7 +325,7 @@ public class JobTests
 		Assert.Equal (2.42f, GameObject.Find ("Target_Y").transform.position.x, 3);
 		Do ("wait 0.4");
 		Assert.Equal (0, GameObject.Find ("Player_Object").transform.eulerAngles.y, 2);
-		Assert.Equal (2.42f, GameObject.Find ("Rider").transform.position.x, 1);
+		Assert.Equal (2.42f, GameObject.Find ("Player_Object").transform.position.x, 1);
 		Do ("key left");
 		Assert.Equal (2, Character_Move.position);
 		Assert.Equal (348, GameObject.Find ("Player_Object").transform.eulerAngles.y, 2);
