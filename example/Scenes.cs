@@ -458,7 +458,12 @@ public static class Scenes
 		With<MagnetController> (count);
 		GameObject star = Obj ("Magnet_Star");
 		With<MagnetGUI_Star> (star);
-		Place (With<GUI_Texture_MagnetGUI_Fill> (Obj ("Magnet_Fill", gui))).magnetGUI_Star = Prefab (star);
+		GUI_Texture_MagnetGUI_Fill fill = Place (With<GUI_Texture_MagnetGUI_Fill> (Obj ("Magnet_Fill", gui)));
+		fill.magnetGUI_Star = Prefab (star);
+		// The bar shrinks 10 points a second (6 in portrait) and runs out at 9.9 s, in the
+		// countdown's last second.
+		fill.ySizeLandScape = 98;
+		fill.ySizePortrait = 58.4f;
 		magnet.magnetGUI = Prefab (gui);
 		return parent == null ? Prefab (go) : go;
 	}

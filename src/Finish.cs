@@ -10,8 +10,6 @@ public class Finish : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start()
 	{
-		// Destroys itself at start, so OnTriggerEnter can never run.
-		Object.Destroy(gameObject);
 	}
 
 	public virtual void OnTriggerEnter(Collider other)

@@ -51,11 +51,11 @@ public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour
 	public virtual void Update()
 	{
 		float deltaTime = Time.deltaTime;
-		// Both sizes grow by 6 and 10 per second from 1, so the size checks below at -1 only pass
-		// if the inspector sets a start below -1 or a negative rate.
-		ySizePortrait += 6 * deltaTime;
+		// Both sizes shrink by 6 and 10 per second, so the bar runs out and the magnet ends once a
+		// size reaches -1.
+		ySizePortrait -= 6 * deltaTime;
 		float deltaTime2 = Time.deltaTime;
-		ySizeLandScape += 10 * deltaTime2;
+		ySizeLandScape -= 10 * deltaTime2;
 		if (ySizePortrait <= -1 && magnet == true) {
 			magnet = false;
 			// The magnet flag is cleared first so the parent is destroyed and MagnetEnd runs once,
@@ -91,7 +91,7 @@ public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(vector, identity, vector2);
 		// An 800-wide screen is treated as landscape whatever its orientation.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
-			// Draws a bar whose height is the growing size; the empty label leaves only the style
+			// Draws a bar whose height is the shrinking size; the empty label leaves only the style
 			// graphic.
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1)) {
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver);

@@ -15,7 +15,8 @@ public class Question_Rate_Button_Exit : MonoBehaviour
 	public void  Button (){
 		GetComponent<AudioSource>().Play ();
 		Controller.showingQuestion = false;
-		Destroy(transform.parent.gameObject);
+		// The dialog, with this button's sound, goes once the click has played.
+		Destroy(transform.parent.gameObject, GetComponent<AudioSource>().clip.length);
 	}
 	
 	/// <summary>

@@ -5,19 +5,24 @@ using UnityEngine;
 public class ScoreTable_Button_Home : MonoBehaviour
 {
 	public GameObject Loading ;
+	bool spawned;
 	
 	/// <summary>
-	/// Handles a mouse release over the GUITexture. OnMouseDown also triggers, so one click can
-	/// spawn the loader twice.
+	/// Handles a mouse release over the GUITexture. OnMouseDown also triggers on the same click, so
+	/// whichever comes first spawns the loader, once.
 	/// </summary>
 	public void  Update (){
-		if (Input.GetMouseButtonUp (0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition) ){
+		if (!spawned && Input.GetMouseButtonUp (0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition) ){
+			spawned = true;
 			Controller.canPlay = false;
 			Instantiate(Loading);
 		}
 	}
 	
 	public void  OnMouseDown (){
+		if (spawned)
+			return;
+		spawned = true;
 		Controller.canPlay = false;
 		Instantiate(Loading);
 	}

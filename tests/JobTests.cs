@@ -391,7 +391,10 @@ public class JobTests
 		Assert.InRange (coin.position.z - player.position.z, 4, 4.6f);
 		Do ("enter Level_Creator", "wait 0.1");
 		Assert.Null (GameObject.Find ("Magnet"));
+		Assert.InRange (Shown ("Magnet_Fill").rect.height, 94, 96);
+		Log ();
 		Do ("wait 10");
+		Assert.Contains ("spawn Magnet_Star(Clone)", Log ());
 		Assert.False (Controller.magnet);
 		Assert.Null (GameObject.Find ("MagnetGUI(Clone)"));
 
@@ -464,7 +467,8 @@ public class JobTests
 
 		Run ("level=8", "level08=1");
 		Controller.score = 16000;
-		Do ("send Player Finish", "wait 1");
+		Do ("enter Finish", "wait 1");
+		Assert.True (Controller.complete);
 		Assert.Contains ("spawn ScoreTable_Next(Clone)", Log ());
 		Assert.Equal (1, Controller.level);
 	}

@@ -47,6 +47,7 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
+		public float length;
 		public AudioClip (string name) { this.name = name; }
 	}
 

@@ -23,6 +23,7 @@ namespace UnityEngine
 		internal static List<GameObject> objects = new List<GameObject> ();
 		internal static List<Coroutine> coroutines = new List<Coroutine> ();
 		internal static List<Object> destroyQueue = new List<Object> ();
+		internal static List<KeyValuePair<Object, double>> destroyLater = new List<KeyValuePair<Object, double>> ();
 		static List<Contact> contacts = new List<Contact> (), contactChanges = new List<Contact> ();
 		internal static int loadedLevel, pendingLoad = -1, frameCount;
 		internal static double clock;
@@ -32,7 +33,7 @@ namespace UnityEngine
 		// Empties the world: no objects, no time passed, default engine settings.
 		public static void Reset ()
 		{
-			objects.Clear (); coroutines.Clear (); destroyQueue.Clear (); contacts.Clear ();
+			objects.Clear (); coroutines.Clear (); destroyQueue.Clear (); destroyLater.Clear (); contacts.Clear ();
 			contactChanges.Clear (); log.Clear (); errors.Clear (); drawn.Clear ();
 			scenes.Clear ();
 			quit = false; loadedLevel = 0; pendingLoad = -1; frameCount = 0; clock = 0;
@@ -153,6 +154,8 @@ namespace UnityEngine
 
 		static void EndOfFrame ()
 		{
+			destroyQueue.AddRange (destroyLater.FindAll (d => clock + 1e-4 >= d.Value).ConvertAll (d => d.Key));
+			destroyLater.RemoveAll (d => clock + 1e-4 >= d.Value);
 			foreach (Object o in destroyQueue.ToArray ()) {
 				if (o is GameObject) Kill ((GameObject) o);
 				else if (!(o is Transform)) {

@@ -35,6 +35,12 @@ namespace UnityEngine
 			if (obj) Engine.destroyQueue.Add (obj);
 		}
 
+		// Destroyed at the end of the frame in which t seconds of game time have passed.
+		public static void Destroy (Object obj, float t)
+		{
+			if (obj) Engine.destroyLater.Add (new KeyValuePair<Object, double> (obj, Engine.clock + t));
+		}
+
 		public static void DontDestroyOnLoad (Object target)
 		{
 			GameObject go = target as GameObject ?? ((Component) target).gameObject;
