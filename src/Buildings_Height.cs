@@ -15,8 +15,8 @@ public class Buildings_Height : MonoBehaviour
 		if (Controller.canPlay == true) {
 			float y = Random.Range(-0.739f, 2.371f);
 			Vector3 position = transform.position;
-			float num = position.y = y;
-			Vector3 num2 = (transform.position = position);
+			position.y = y;
+			transform.position = position;
 		}
 	}
 }

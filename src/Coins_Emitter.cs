@@ -44,16 +44,13 @@ public class Coins_Emitter : MonoBehaviour
 			float x = transform.position.x;
 			// Random.Range with ints excludes the upper bound, so moneyQTY must not exceed
 			// money.Length.
-			GameObject gameObject = (GameObject)Object.Instantiate(money[Random.Range(0, moneyQTY)]);
-			float x2 = x;
-			Vector3 position = gameObject.transform.position;
-			float num = position.x = x2;
-			Vector3 num2 = (gameObject.transform.position = position);
-			float z = transform.position.z;
-			float z2 = z;
-			Vector3 position2 = gameObject.transform.position;
-			float num3 = position2.z = z2;
-			Vector3 num4 = (gameObject.transform.position = position2);
+			GameObject moneyObject = Object.Instantiate(money[Random.Range(0, moneyQTY)]);
+			Vector3 position = moneyObject.transform.position;
+			position.x = x;
+			moneyObject.transform.position = position;
+			Vector3 position2 = moneyObject.transform.position;
+			position2.z = transform.position.z;
+			moneyObject.transform.position = position2;
 			// Int overload: with the defaults 1 and 2 the wait is always exactly one second.
 			yield return new WaitForSeconds(Random.Range(IntervalA, IntervalB));
 		}

@@ -28,9 +28,8 @@ public class Coins_Trigger : MonoBehaviour
 	{
 		// Pickups count only while Controller.canPlay is true.
 		if (other.tag == "Player" && Controller.canPlay == true) {
-			GameObject effectObject = (GameObject)Object.Instantiate(effect);
-			Vector3 position = transform.position;
-			Vector3 position2 = effectObject.transform.position = position;
+			GameObject effectObject = Object.Instantiate(effect);
+			effectObject.transform.position = transform.position;
 			// The effect is placed at the coin before the coin is destroyed.
 			other.SendMessage("Score", SendMessageOptions.DontRequireReceiver);
 			Object.Destroy(this.gameObject);
@@ -43,9 +42,7 @@ public class Coins_Trigger : MonoBehaviour
 		// The magnet pulls coins from 4 units behind to 8 ahead of the player, at 10 units per
 		// second.
 		if (Controller.magnet == true && transform.position.z <= player.transform.position.z + 8 && transform.position.z >= player.transform.position.z - 4) {
-			Vector3 position = transform.position;
-			float deltaTime = Time.deltaTime;
-			Vector3 position2 = transform.position = Vector3.MoveTowards(position, player.position, 10 * deltaTime);
+			transform.position = Vector3.MoveTowards(transform.position, player.position, 10 * Time.deltaTime);
 		}
 	}
 }

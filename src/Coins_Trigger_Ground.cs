@@ -27,9 +27,8 @@ public class Coins_Trigger_Ground : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "Player" && Controller.canPlay == true) {
-			GameObject effectObject = (GameObject)Object.Instantiate(effect);
-			Vector3 position = transform.position;
-			Vector3 position2 = effectObject.transform.position = position;
+			GameObject effectObject = Object.Instantiate(effect);
+			effectObject.transform.position = transform.position;
 			other.SendMessage("Score", SendMessageOptions.DontRequireReceiver);
 			Object.Destroy(this.gameObject);
 		}
@@ -41,9 +40,7 @@ public class Coins_Trigger_Ground : MonoBehaviour
 		// Same window as air coins except only 1 unit behind the player, so passed ground coins
 		// are not pulled back.
 		if (Controller.magnet == true && transform.position.z <= player.transform.position.z + 8 && transform.position.z >= player.transform.position.z - 1) {
-			Vector3 position = transform.position;
-			float deltaTime = Time.deltaTime;
-			Vector3 position2 = transform.position = Vector3.MoveTowards(position, player.position, 10 * deltaTime);
+			transform.position = Vector3.MoveTowards(transform.position, player.position, 10 * Time.deltaTime);
 		}
 	}
 }

@@ -27,9 +27,8 @@ public class Magnet_Trigger : MonoBehaviour
 	{
 		if (other.tag == "Player") {
 			other.SendMessage("Magnet", SendMessageOptions.DontRequireReceiver);
-			GameObject gameObject = (GameObject)Object.Instantiate(effect);
-			Vector3 position = transform.position;
-			Vector3 position2 = gameObject.transform.position = position;
+			GameObject effectObject = Object.Instantiate(effect);
+			effectObject.transform.position = transform.position;
 			// The display is spawned before the parent is destroyed, so the magnet timer starts.
 			Object.Instantiate(magnetGUI);
 			Object.Destroy(transform.parent.gameObject);

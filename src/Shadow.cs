@@ -13,14 +13,12 @@ public class Shadow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		int x = 0;
 		// Pins x and z rotation to zero every frame so only rotation about y survives.
 		Vector3 eulerAngles = transform.eulerAngles;
-		float num = eulerAngles.x = x;
-		Vector3 num2 = (transform.eulerAngles = eulerAngles);
-		int z = 0;
+		eulerAngles.x = 0;
+		transform.eulerAngles = eulerAngles;
 		Vector3 eulerAngles2 = transform.eulerAngles;
-		float num3 = eulerAngles2.z = z;
-		Vector3 num4 = (transform.eulerAngles = eulerAngles2);
+		eulerAngles2.z = 0;
+		transform.eulerAngles = eulerAngles2;
 	}
 }

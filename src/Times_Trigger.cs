@@ -28,9 +28,8 @@ public class Times_Trigger : MonoBehaviour
 		if (other.tag == "Player") {
 			// The star and effect are spawned before the pickup destroys itself.
 			Object.Instantiate(star);
-			GameObject effectObject = (GameObject)Object.Instantiate(effect);
-			Vector3 position = transform.position;
-			Vector3 position2 = effectObject.transform.position = position;
+			GameObject effectObject = Object.Instantiate(effect);
+			effectObject.transform.position = transform.position;
 			other.SendMessage("Times", SendMessageOptions.DontRequireReceiver);
 			Object.Destroy(this.gameObject);
 		}
