@@ -50,12 +50,10 @@ public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		float deltaTime = Time.deltaTime;
 		// Both sizes shrink by 6 and 10 per second, so the bar runs out and the magnet ends once a
 		// size reaches -1.
-		ySizePortrait -= 6 * deltaTime;
-		float deltaTime2 = Time.deltaTime;
-		ySizeLandScape -= 10 * deltaTime2;
+		ySizePortrait -= 6 * Time.deltaTime;
+		ySizeLandScape -= 10 * Time.deltaTime;
 		if (ySizePortrait <= -1 && magnet == true) {
 			magnet = false;
 			// The magnet flag is cleared first so the parent is destroyed and MagnetEnd runs once,
@@ -83,12 +81,9 @@ public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour
 		GUI.skin = guiSkin;
 		// Scale maps the 1920x1080 design layout onto the real screen; at 960 wide the scale is
 		// 0.5.
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		Vector3 vector = new Vector3(0, 0, 0);
-		Quaternion identity = Quaternion.identity;
-		Vector3 vector2 = new Vector3(num, num2, 1);
-		GUI.matrix = Matrix4x4.TRS(vector, identity, vector2);
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
 		// An 800-wide screen is treated as landscape whatever its orientation.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
 			// Draws a bar whose height is the shrinking size; the empty label leaves only the style

@@ -57,25 +57,16 @@ public class Timer : MonoBehaviour
 	{
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		Vector3 vector = new Vector3(0, 0, 0);
-		Quaternion identity = Quaternion.identity;
-		Vector3 vector2 = new Vector3(num, num2, 1);
-		GUI.matrix = Matrix4x4.TRS(vector, identity, vector2);
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
 		// An 800-wide screen always uses the landscape layout.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
-			Rect rect = new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape);
-			string text = this.text;
-			GUIStyle style_ = style_1;
-			if (GUI.Button(rect, text, style_)) {
+			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1)) {
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 			}
 		} else {
-			Rect rect2 = new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait);
-			string text2 = this.text;
-			GUIStyle style_2 = style_1;
-			if (GUI.Button(rect2, text2, style_2)) {
+			if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1)) {
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 			}
 		}

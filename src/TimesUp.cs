@@ -47,22 +47,13 @@ public class TimesUp : MonoBehaviour
 	{
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		Vector3 vector = new Vector3(0, 0, 0);
-		Quaternion identity = Quaternion.identity;
-		Vector3 vector2 = new Vector3(num, num2, 1);
-		GUI.matrix = Matrix4x4.TRS(vector, identity, vector2);
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
-			Rect rect = new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape);
-			string text = this.text;
-			GUIStyle style_ = style_1;
-			GUI.Box(rect, text, style_);
+			GUI.Box(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1);
 		} else {
-			Rect rect2 = new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait);
-			string text2 = this.text;
-			GUIStyle style_2 = style_1;
-			GUI.Box(rect2, text2, style_2);
+			GUI.Box(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1);
 		}
 	}
 
@@ -80,10 +71,9 @@ public class TimesUp : MonoBehaviour
 	public virtual void Update()
 	{
 		if (xPositionLandScape < startX) {
-			float deltaTime = Time.deltaTime;
 			// Slides in at 1000 design pixels per second and may go past startX by up to one
 			// frame's step.
-			xPositionLandScape += 1000 * deltaTime;
+			xPositionLandScape += 1000 * Time.deltaTime;
 		}
 	}
 }
