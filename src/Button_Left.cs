@@ -62,9 +62,8 @@ public class Button_Left : MonoBehaviour
     }
     public IEnumerator Button()
     {
-        var zero = true;
         // Lanes run 1 to 3, so a rider already in lane 1 does not move.
-        if ((Controller.canPlay == zero) && (!turning_Left) && (Character_Move.position > 1))
+        if ((Controller.canPlay == true) && (!turning_Left) && (Character_Move.position > 1))
         {
             turning_Left = true;
             Character_Move.position--;

@@ -62,9 +62,8 @@ public class Button_Right : MonoBehaviour
     }
     public IEnumerator Button()
     {
-        var zero = true;
         // Lanes run 1 to 3, so a rider already in lane 3 does not move.
-        if ((Controller.canPlay == zero) && (!turning_Right) && (Character_Move.position < 3))
+        if ((Controller.canPlay == true) && (!turning_Right) && (Character_Move.position < 3))
         {
             turning_Right = true;
             Character_Move.position++;

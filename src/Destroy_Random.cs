@@ -5,9 +5,7 @@ public class Destroy_Random : MonoBehaviour {
 
 	void Start () {
 		
-		bool canPlay = true;
-		
-		if (Controller.canPlay == canPlay)
+		if (Controller.canPlay == true)
 		
 		{
 			// Range(1, 10) gives 1 to 9, so values 1 to 3 remove the object, a one in three

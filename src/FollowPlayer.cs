@@ -26,17 +26,15 @@ public class FollowPlayer : MonoBehaviour {
 	/// </summary>
 	void LateUpdate () {
 	
-		bool kd = true;
-		
 		// Once the player has crashed (Player_Handle.crashed, set with Controller.crashed), the
 		// follower stops where it is.
 		if (Player_Handle.crashed == false)
 		{
 			// Each ticked axis is set to the player's position plus its offset (default 10);
 			// unticked axes are left alone.
-			if (x == kd) { Vector3 pos = transform.position; pos.x = (Player.transform.position.x + xDistance); transform.position = pos; }
-			if (y == kd) { Vector3 pos = transform.position; pos.y = (Player.transform.position.y + yDistance); transform.position = pos; }
-			if (z == kd) { Vector3 pos = transform.position; pos.z = (Player.transform.position.z + zDistance); transform.position = pos; }
+			if (x == true) { Vector3 pos = transform.position; pos.x = (Player.transform.position.x + xDistance); transform.position = pos; }
+			if (y == true) { Vector3 pos = transform.position; pos.y = (Player.transform.position.y + yDistance); transform.position = pos; }
+			if (z == true) { Vector3 pos = transform.position; pos.z = (Player.transform.position.z + zDistance); transform.position = pos; }
 		}
 	}
 	void Main () {} 

@@ -39,7 +39,6 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI ()
 	{
-		var condition = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		
@@ -51,7 +50,7 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 		                           new Vector3(mAutoFitX, mAutoFitY, 1));
 		
 		// When button is false, nothing is drawn and nothing can be pressed.
-		if (button == condition){
+		if (button == true){
 			// An 800-pixel-wide screen is always treated as landscape, whatever the reported
 			// orientation.
 			if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight){

@@ -55,9 +55,8 @@ public class GamePlay_Info_Distance : MonoBehaviour
     }
     public void Update()
     {
-        var zero = true;
         // Distance stops adding up once play stops or the bike has crashed.
-        if ((Controller.canPlay == zero) && (!Controller.crashed))
+        if ((Controller.canPlay == true) && (!Controller.crashed))
             Controller.distance += Character_Move.speed * Time.deltaTime * 2;
         text = Controller.distance.ToString("F0");
     }

@@ -54,10 +54,9 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
     }
     public void Update()
     {
-        var zero = true;
         // Speeds of 40 or less add nothing; above that, speed times elapsed seconds is added, e.g.
         // speed 50 for one second adds 50.
-        if ((Controller.canPlay == zero) && (!Controller.crashed) && (!(Controller.speed <= 40)))
+        if ((Controller.canPlay == true) && (!Controller.crashed) && (!(Controller.speed <= 40)))
             Controller.highSpeed += Controller.speed * Time.deltaTime;
         text = Controller.highSpeed.ToString("F0");
     }

@@ -59,11 +59,10 @@ public class GamePlay_Info_Level : MonoBehaviour
     }
     public void Update()
     {
-        var zero = true;
         text = Controller.level.ToString("F0");
         // Destroys the whole parent, taking this label and any sibling readouts under the same
         // parent with it.
-        if (Controller.canPlay == zero)
+        if (Controller.canPlay == true)
             Destroy(transform.parent.gameObject);
     }
 }

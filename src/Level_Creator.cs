@@ -54,11 +54,10 @@ public class Level_Creator : MonoBehaviour
 	/// then removes this trigger object.
 	/// </summary>
 	public virtual void OnTriggerEnter ( Collider other   ){
-		var condition = true;
 		if (other.tag == "Player")
 		{
 			//if we pass the condition start generate next level
-			if (Controller.canPlay == condition)
+			if (Controller.canPlay == true)
 			{
 			    //generate the next level
                 GameObject newLevel1 = Instantiate (level[Random.Range(0, levelQTY)]);

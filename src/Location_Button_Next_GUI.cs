@@ -24,7 +24,6 @@ public class Location_Button_Next_GUI : MonoBehaviour
 	public  bool buttonActive = true ;
 	
 	public void  OnGUI (){
-		bool x = true ;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		// The scale maps design units to pixels. On a 1280x720 screen both factors are 0.667, so a
@@ -34,7 +33,7 @@ public class Location_Button_Next_GUI : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS( new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (GuiMatrix_Hwidth, GuiMatrix_Vheight, 1));
 		
 		// While buttonActive is false, nothing is drawn and no click can be sent.
-		if (buttonActive == x)		
+		if (buttonActive == true)		
 			if((Screen.width == 800)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeRight)){
 				// An 800-pixel-wide screen always takes the landscape rect, whatever the reported
 				// orientation.

@@ -25,8 +25,6 @@ public class Location_BuyNow : MonoBehaviour
 	public bool button = true;
 	
 	public void  OnGUI (){		
-	    bool x = true;
-		
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		float GuiMatrix_Hwidth = Screen.width / native_width;
@@ -36,7 +34,7 @@ public class Location_BuyNow : MonoBehaviour
 		
 		// Same scaled layout and landscape rule as the other widgets. Clicks are forwarded as a
 		// "Button" message.
-		if (button == x)		
+		if (button == true)		
 			if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight)) {
 				if (GUI.Button (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
 						this.SendMessage ("Button", SendMessageOptions.DontRequireReceiver);

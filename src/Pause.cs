@@ -11,10 +11,8 @@ public class Pause : MonoBehaviour
 	/// the pause menu.
 	/// </summary>
 	public void  Update (){
-		bool x = true;
-		
 		if(Input.GetKeyUp(KeyCode.Escape))
-			if(Controller.canPlay == x)
+			if(Controller.canPlay == true)
 			if(Controller.paused == false){
 				Instantiate(pause);
 				AudioListener.volume = 0;
@@ -24,7 +22,7 @@ public class Pause : MonoBehaviour
 			}
 		// The time scale is reasserted every frame from Controller.paused, overriding any other
 		// script that changes it.
-		if(Controller.paused == x)
+		if(Controller.paused == true)
 			Time.timeScale = 0;
 		else
 			Time.timeScale = 1;

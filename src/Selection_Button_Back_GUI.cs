@@ -39,7 +39,6 @@ public class Selection_Button_Back_GUI : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI ()
 	{
-		var condition = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		
@@ -54,7 +53,7 @@ public class Selection_Button_Back_GUI : MonoBehaviour
 			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),string.Empty,style_1)){
 				Button();
 			}
-		}else if (buttonActive == condition && GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),string.Empty,style_1)){
+		}else if (buttonActive == true && GUI.Button(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),string.Empty,style_1)){
 			Button();
 		}
 	}
