@@ -20,9 +20,7 @@ public class Admob_Load : MonoBehaviour{
 		
 		ads_Initialize.SendMessage ("Load", SendMessageOptions.DontRequireReceiver);
 		
-		GameObject crosspromotion_copy;
-		
-		crosspromotion_copy = (GameObject) Instantiate (crosspromotion_load);
+		Instantiate (crosspromotion_load);
 	}
 	
 	void Main () {} 

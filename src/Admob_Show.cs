@@ -30,8 +30,7 @@ public class Admob_Show : MonoBehaviour
 		else
 		{
 		ad=1;
-		GameObject crosspromotion_copy;
-		crosspromotion_copy = (GameObject) Instantiate (crosspromotion);
+		Instantiate (crosspromotion);
 		}
 	}
 	

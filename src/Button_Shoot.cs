@@ -47,21 +47,21 @@ public class Button_Shoot : MonoBehaviour
     public IEnumerator Start()
     {
         if (Controller.Player == 1)
-            GetComponent(typeof(AudioSource)).GetComponent<AudioSource>().clip = crossMoto;
+            GetComponent<AudioSource>().clip = crossMoto;
         if (Controller.Player == 2)
-            GetComponent(typeof(AudioSource)).GetComponent<AudioSource>().clip = crossMoto;
+            GetComponent<AudioSource>().clip = crossMoto;
         if (Controller.Player == 3)
-            GetComponent(typeof(AudioSource)).GetComponent<AudioSource>().clip = customMoto;
+            GetComponent<AudioSource>().clip = customMoto;
         if (Controller.Player == 4)
-            GetComponent(typeof(AudioSource)).GetComponent<AudioSource>().clip = customMoto;
+            GetComponent<AudioSource>().clip = customMoto;
         if (Controller.Player == 5)
-            GetComponent(typeof(AudioSource)).GetComponent<AudioSource>().clip = customMoto;
+            GetComponent<AudioSource>().clip = customMoto;
         if (Controller.Player == 6)
-            GetComponent(typeof(AudioSource)).GetComponent<AudioSource>().clip = superMoto;
+            GetComponent<AudioSource>().clip = superMoto;
         if (Controller.Player == 7)
-            GetComponent(typeof(AudioSource)).GetComponent<AudioSource>().clip = superMoto;
+            GetComponent<AudioSource>().clip = superMoto;
         if (Controller.Player == 8)
-            GetComponent(typeof(AudioSource)).GetComponent<AudioSource>().clip = superMoto;
+            GetComponent<AudioSource>().clip = superMoto;
         // The sound plays once on its own 0.4 s after start, before any press.
         yield return new WaitForSeconds(0.4f);
         GetComponent<AudioSource>().Play();

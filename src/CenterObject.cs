@@ -14,9 +14,8 @@ public class CenterObject : MonoBehaviour {
 	/// </summary>
 	void Start () {
 	
-		float xPosition = centerPosition;   
 		Vector3 pos = transform.position;
-		pos.x = xPosition;
+		pos.x = centerPosition;
 		transform.position = pos;
 	}
 	void Main () {} 

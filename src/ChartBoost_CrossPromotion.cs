@@ -20,9 +20,7 @@ public class ChartBoost_CrossPromotion : MonoBehaviour
 		// only count down, and the tenth spawns again.
 		if (showed_crosspromotion <= 0) 
 		{
-			GameObject crosspromotion_copy;
-		
-			crosspromotion_copy = (GameObject) Instantiate (crosspromotion);
+			Instantiate (crosspromotion);
 		
 			showed_crosspromotion = 8;
 		} 

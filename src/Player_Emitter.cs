@@ -10,7 +10,7 @@ public class Player_Emitter : MonoBehaviour {
 	// Use this for initialization
 	public void Start () {
 		// Controller.Player is 1-based, so player 1 uses element 0.
-		GameObject obj	= Instantiate (player[Controller.Player - 1]) as GameObject;
+		GameObject obj	= Instantiate (player[Controller.Player - 1]);
         obj.transform.parent = transform;
 	}
 	

@@ -213,7 +213,7 @@ public class Player_Handle : MonoBehaviour {
 		// The canPlay check makes a second crash or fall call do nothing once play has ended.
 		if (Controller.canPlay == true)
 		{
-			GameObject effectObject = Instantiate(effect_crash) as GameObject;
+			GameObject effectObject = Instantiate(effect_crash);
 			effectObject.transform.position = transform.position;
 
 			Controller.canPlay  = false;

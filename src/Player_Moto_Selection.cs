@@ -9,10 +9,9 @@ public class Player_Moto_Selection : MonoBehaviour {
 	// Use this for initialization
 	public void Start () {
 		
-		Transform holder				= null;
-		holder 							= GameObject.Find ("Player_Object_Holder").transform;	
+		Transform holder 				= GameObject.Find ("Player_Object_Holder").transform;	
 		
-		transform.parent 				= holder.transform;
+		transform.parent 				= holder;
 		
 		// The old selection is destroyed before this object takes its name, so a later Find
 		// matches this one.

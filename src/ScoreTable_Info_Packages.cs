@@ -41,8 +41,8 @@ public class ScoreTable_Info_Packages : MonoBehaviour
 		// Positions and sizes are in a 1920x1080 virtual canvas; the matrix scales it to the real
 		// screen per axis. On a 960x540 screen h and v are both 0.5, so a rect at x 100 draws at
 		// 50.
-		float h = (float)Screen.width / native_width;
-		float v = (float)Screen.height / native_height;
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(h, v, 1f));
 		// A screen exactly 800 pixels wide always takes the landscape rect, whatever the reported
 		// orientation.

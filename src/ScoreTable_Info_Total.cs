@@ -40,8 +40,8 @@ public class ScoreTable_Info_Total : MonoBehaviour
 	{
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float h = (float)Screen.width / native_width;
-		float v = (float)Screen.height / native_height;
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(h, v, 1f));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{

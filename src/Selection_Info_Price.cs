@@ -38,8 +38,8 @@ public class Selection_Info_Price : MonoBehaviour
 	{
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float h = (float)Screen.width / native_width;
-		float v = (float)Screen.height / native_height;
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(h, v, 1f));
 		// The price text follows the selected index every GUI pass; for an index outside 1 to 10
 		// the last text stays.

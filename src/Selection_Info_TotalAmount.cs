@@ -41,8 +41,8 @@ public class Selection_Info_TotalAmount : MonoBehaviour
 		text = Controller.totalAmount.ToString("F0");
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float h = (float)Screen.width / native_width;
-		float v = (float)Screen.height / native_height;
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(h, v, 1f));
 		// The same landscape test as the other panels picks which rect is used.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)

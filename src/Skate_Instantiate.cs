@@ -11,7 +11,7 @@ public class Skate_Instantiate : MonoBehaviour {
 	public void Start () {
 		
 		// Index is Controller.Player minus 1, so the array needs one entry per player.
-		GameObject obj	= Instantiate (skate[Controller.Player - 1]) as GameObject;
+		GameObject obj	= Instantiate (skate[Controller.Player - 1]);
         obj.transform.parent = transform;
 		
 	}
