@@ -40,7 +40,7 @@ public class Coins_Emitter : MonoBehaviour
 
 	public IEnumerator Emitter()
 	{
-		for (; true; ) {
+		while (true) {
 			float x = transform.position.x;
 			// Random.Range with ints excludes the upper bound, so moneyQTY must not exceed
 			// money.Length.

@@ -18,7 +18,7 @@ public class DestroyAfterSurpass : MonoBehaviour {
 	
 	void Update () {
 		// The object is removed once it falls 10 or more units behind the player in z.
-		if (!(transform.position.z > player.transform.position.z - SurpassDistance))
+		if (transform.position.z <= player.transform.position.z - SurpassDistance)
 		Destroy (gameObject);
 	}
 	void Main () {} 

@@ -56,7 +56,7 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
     {
         // Speeds of 40 or less add nothing; above that, speed times elapsed seconds is added, e.g.
         // speed 50 for one second adds 50.
-        if ((Controller.canPlay == true) && (!Controller.crashed) && (!(Controller.speed <= 40)))
+        if ((Controller.canPlay == true) && (!Controller.crashed) && (Controller.speed > 40))
             Controller.highSpeed += Controller.speed * Time.deltaTime;
         text = Controller.highSpeed.ToString("F0");
     }

@@ -89,19 +89,19 @@ public class Location_BuyNow : MonoBehaviour
 					// A purchase needs strictly more than the price. With 500 coins and a price of
 					// 500, the rewarded video is shown instead.
 					if(Controller.level == 2)
-						if(!(Controller.totalAmount <= Controller.level02Price)){
+						if(Controller.totalAmount > Controller.level02Price){
 							Controller.totalAmount -= Controller.level02Price;
 							Controller.level02 = 1;
 						}else
 						Instantiate(rewardedVideo);
 					if(Controller.level == 3)
-						if(!(Controller.totalAmount <= Controller.level03Price)){
+						if(Controller.totalAmount > Controller.level03Price){
 							Controller.totalAmount -= Controller.level03Price;
 							Controller.level03 = 1;
 						}else
 						Instantiate(rewardedVideo);
 					if(Controller.level == 4)
-						if(!(Controller.totalAmount <= Controller.level04Price)){
+						if(Controller.totalAmount > Controller.level04Price){
 							Controller.totalAmount -= Controller.level04Price;
 							Controller.level04 = 1;
 						}else

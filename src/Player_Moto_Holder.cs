@@ -28,7 +28,7 @@ public class Player_Moto_Holder : MonoBehaviour
 				// The counter needs about 0.1 second of continuous dragging before rotation
 				// starts, so a brief tap does not turn the model.
 				counter += 10f * Time.deltaTime;
-				if (!(counter <= 1f))
+				if (counter > 1f)
 				{
 					// A drag of 5 pixels to the right turns the model 10 degrees the other way.
 					h = horozontalSpeed * touch.deltaPosition.x;

@@ -43,11 +43,11 @@ public class ScoreTable_Info_Distance : MonoBehaviour
 	public void  Update (){
 		// A counter more than 1000 below the target jumps to 800 below it. For a distance of 5000,
 		// 0 becomes 4200.
-		if(!(textCount >= Controller.distance - 1000))
+		if(textCount < Controller.distance - 1000)
 			textCount = Controller.distance -800;
 		// The counter then climbs 300 per second, taking about 2.7 s from 4200. It may pass the
 		// target by one frame's step.
-		if(!(textCount >= Controller.distance))
+		if(textCount < Controller.distance)
 			textCount += 300 * Time.deltaTime;
 		text = textCount.ToString("F0");
 	}

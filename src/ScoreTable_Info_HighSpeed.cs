@@ -43,10 +43,10 @@ public class ScoreTable_Info_HighSpeed : MonoBehaviour
 	public void  Update (){
 		// A counter more than 1000 below top speed jumps to 800 below it. For a top speed of 300
 		// it starts at -500.
-		if(!(textCount >= Controller.highSpeed - 1000))
+		if(textCount < Controller.highSpeed - 1000)
 			textCount = Controller.highSpeed -800;
 		// The counter adds 300 per second until it reaches or passes the target.
-		if(!(textCount >= Controller.highSpeed))
+		if(textCount < Controller.highSpeed)
 			textCount += 300 * Time.deltaTime;
 		text = textCount.ToString("F0");
 	}

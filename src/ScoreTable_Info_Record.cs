@@ -57,7 +57,7 @@ public class ScoreTable_Info_Record : MonoBehaviour
 	{
 		// The record only rises: when total is at or below it, the stored record is left
 		// untouched. The float total is truncated to an int.
-		if (!(Controller.total <= Controller.record))
+		if (Controller.total > Controller.record)
 		{
 			Controller.record = (int)Controller.total;
 		}

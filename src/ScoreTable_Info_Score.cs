@@ -56,18 +56,18 @@ public class ScoreTable_Info_Score : MonoBehaviour
 	{
 		// When the shown count lags more than 1000 behind the score, it jumps to 800 below it, so
 		// the count-up never runs longer than about 800 / 300 seconds.
-		if (!(textCount >= Controller.score - 1000))
+		if (textCount < Controller.score - 1000)
 		{
 			textCount = Controller.score - 800;
 		}
-		if (!(textCount >= Controller.score))
+		if (textCount < Controller.score)
 		{
 			// The count rises by 300 per second, independent of frame rate.
 			textCount += 300f * Time.deltaTime;
 		}
 		// An overshoot is clamped back to the score, and the parent's counting sound is stopped;
 		// the parent must carry an AudioSource.
-		if (!(textCount <= Controller.score))
+		if (textCount > Controller.score)
 		{
 			textCount = Controller.score;
 			transform.parent.GetComponent<AudioSource>().Stop();

@@ -65,7 +65,7 @@ public class ScoreTable_Info_Total : MonoBehaviour
 		yield return new WaitForSeconds(0.2f);
 		// For example, a score of 500 and a distance of 1200 give a total of 1700.
 		Controller.total = Controller.score + Controller.distance;
-		if (!(Controller.total <= Controller.record))
+		if (Controller.total > Controller.record)
 		{
 			Controller.record = (int)Controller.total;
 		}
@@ -80,17 +80,17 @@ public class ScoreTable_Info_Total : MonoBehaviour
 	{
 		// The count-up uses the same jump-and-climb rule as the score counter: at most 800 below
 		// the target, then 300 per second.
-		if (!(textCount >= Controller.total - 1000))
+		if (textCount < Controller.total - 1000)
 		{
 			textCount = Controller.total - 800;
 		}
-		if (!(textCount >= Controller.total))
+		if (textCount < Controller.total)
 		{
 			textCount += 300f * Time.deltaTime;
 		}
 		// Overshoot is clamped to total and the parent's sound stops; the parent must carry an
 		// AudioSource.
-		if (!(textCount <= Controller.total))
+		if (textCount > Controller.total)
 		{
 			textCount = Controller.total;
 			transform.parent.GetComponent<AudioSource>().Stop();

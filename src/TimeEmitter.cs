@@ -31,7 +31,7 @@ public class TimeEmitter : MonoBehaviour
 
 	public IEnumerator Emitter()
 	{
-		for (; true; ) {
+		while (true) {
 			float x = transform.position.x;
 			// Int Range excludes moneyQTY, so keep it at or below money.Length.
 			GameObject moneyObject = Object.Instantiate(money[Random.Range(0, moneyQTY)]);

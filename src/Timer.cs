@@ -89,7 +89,7 @@ public class Timer : MonoBehaviour
 	{
 		// One tick is 0.1 seconds; the clock pauses while crashed, not playing, or criminals is
 		// zero.
-		for (; !timesUp; ) {
+		while (!timesUp) {
 			// Because 0.1 is subtracted repeatedly, time can stop just above zero, which is why
 			// the check is 0.1, not 0.
 			if (time >= 0.1f) {

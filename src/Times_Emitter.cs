@@ -40,7 +40,7 @@ public class Times_Emitter : MonoBehaviour
 
 	public IEnumerator Emitter()
 	{
-		for (; true; ) {
+		while (true) {
 			float x = transform.position.x;
 			// Int Range excludes moneyQTY, so it must not exceed money.Length.
 			GameObject moneyObject = Object.Instantiate(money[Random.Range(0, moneyQTY)]);
