@@ -50,7 +50,7 @@ public class Button_Right : MonoBehaviour
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
         // An 800-pixel-wide screen uses the landscape rect whatever its orientation; any other
         // orientation falls back to the portrait rect.
-        if (Screen.width == 800 || Screen.orientation == (ScreenOrientation.LandscapeLeft) || Screen.orientation == (ScreenOrientation.LandscapeRight) || Screen.orientation == (ScreenOrientation.LandscapeLeft))
+        if (Screen.width == 800 || Screen.orientation == (ScreenOrientation.Landscape) || Screen.orientation == (ScreenOrientation.LandscapeRight) || Screen.orientation == (ScreenOrientation.LandscapeLeft))
         {
             // RepeatButton returns true on every GUI event while held, so a new coroutine can
             // start many times a second; the turning_Right flag is what limits it.

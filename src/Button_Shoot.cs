@@ -73,7 +73,7 @@ public class Button_Shoot : MonoBehaviour
         var rx = Screen.width / native_width;
         var ry = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
-        if (Screen.width == 800 || Screen.orientation == (ScreenOrientation.LandscapeLeft) || Screen.orientation == (ScreenOrientation.LandscapeRight) || Screen.orientation == (ScreenOrientation.LandscapeLeft))
+        if (Screen.width == 800 || Screen.orientation == (ScreenOrientation.Landscape) || Screen.orientation == (ScreenOrientation.LandscapeRight) || Screen.orientation == (ScreenOrientation.LandscapeLeft))
         {
             // RepeatButton fires every GUI event while held; Button ignores calls while giro is
             // set.

@@ -53,7 +53,7 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 		if (button == true){
 			// An 800-pixel-wide screen is always treated as landscape, whatever the reported
 			// orientation.
-			if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight){
+			if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight){
 				if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),string.Empty,style_1)){
 					// The press is forwarded as a "Button" message to the components on this
 					// object. DontRequireReceiver keeps it silent when no component has a Button

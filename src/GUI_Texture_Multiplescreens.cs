@@ -47,7 +47,7 @@ public class GUI_Texture_Multiplescreens : MonoBehaviour
 		                           new Vector3(mAutoFitX, mAutoFitY, 1));
 		
 		// An 800-pixel width forces the landscape layout.
-		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight){
+		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight){
 			if(GUI.Button(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),string.Empty,style_1)){
 				// Sends "Button" to sibling components on this object, so the same GUI script can
 				// drive any button behaviour.

@@ -43,7 +43,7 @@ public class GamePlay_Info_Distance : MonoBehaviour
         var rx = Screen.width / native_width;
         var ry = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
-        if (Screen.width == 800 || Screen.orientation == (ScreenOrientation.LandscapeLeft) || Screen.orientation == (ScreenOrientation.LandscapeRight) || Screen.orientation == (ScreenOrientation.LandscapeLeft))
+        if (Screen.width == 800 || Screen.orientation == (ScreenOrientation.Landscape) || Screen.orientation == (ScreenOrientation.LandscapeRight) || Screen.orientation == (ScreenOrientation.LandscapeLeft))
         {
             // A click sends "Button" to this object's components; with no receiver nothing
             // happens.

@@ -34,7 +34,7 @@ public class Location_Button_Next_GUI : MonoBehaviour
 		
 		// While buttonActive is false, nothing is drawn and no click can be sent.
 		if (buttonActive == true)		
-			if((Screen.width == 800)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeRight)){
+			if((Screen.width == 800)|| (Screen.orientation == ScreenOrientation.Landscape)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeRight)){
 				// An 800-pixel-wide screen always takes the landscape rect, whatever the reported
 				// orientation.
 				if(GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))

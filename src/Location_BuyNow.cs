@@ -35,7 +35,7 @@ public class Location_BuyNow : MonoBehaviour
 		// Same scaled layout and landscape rule as the other widgets. Clicks are forwarded as a
 		// "Button" message.
 		if (button == true)		
-			if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight)) {
+			if ((Screen.width == 800) || (Screen.orientation == ScreenOrientation.Landscape) || (Screen.orientation == ScreenOrientation.LandscapeLeft) || (Screen.orientation == ScreenOrientation.LandscapeRight)) {
 				if (GUI.Button (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
 						this.SendMessage ("Button", SendMessageOptions.DontRequireReceiver);
 			} else

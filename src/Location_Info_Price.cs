@@ -73,7 +73,7 @@ public class Location_Info_Price : MonoBehaviour
 			text = Controller.level12Price.ToString("F0");
 		
 		// An 800-pixel-wide screen uses the landscape rect regardless of orientation.
-		if((Screen.width == 800)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeRight))
+		if((Screen.width == 800)|| (Screen.orientation == ScreenOrientation.Landscape)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeRight))
 			GUI.Box (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),text,  style_1);
 		else
 			GUI.Box (new Rect (xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait),text,  style_1);

@@ -31,7 +31,7 @@ public class MainCamera : MonoBehaviour {
 		// A screen width of exactly 800, or either landscape orientation, uses the landscape
 		// position; every other case, including upside-down portrait and face up or face down,
 		// uses the portrait position.
-		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
 		// The position is set every frame, so an orientation change takes effect on the next
 		// frame, and any other movement of this camera is overwritten.

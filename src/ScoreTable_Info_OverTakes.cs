@@ -33,7 +33,7 @@ public class ScoreTable_Info_OverTakes : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS( new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (GuiMatrix_Hwidth, GuiMatrix_Vheight, 1));
 		
 		// An 800-pixel-wide screen takes the landscape rect regardless of orientation.
-		if((Screen.width == 800)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeRight)){
+		if((Screen.width == 800)|| (Screen.orientation == ScreenOrientation.Landscape)|| (Screen.orientation == ScreenOrientation.LandscapeLeft)|| (Screen.orientation == ScreenOrientation.LandscapeRight)){
 			if(GUI.Button (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),text, style_1))
 				this.SendMessage("Button",SendMessageOptions.DontRequireReceiver);
 			
