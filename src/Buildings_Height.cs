@@ -4,9 +4,6 @@ using UnityEngine;
 public class Buildings_Height : MonoBehaviour
 {
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public virtual void Start()
 	{

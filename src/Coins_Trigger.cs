@@ -4,16 +4,10 @@ using UnityEngine;
 public class Coins_Trigger : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public GameObject effect;
 
 	public Transform player;
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public virtual void Start()
 	{

@@ -4,9 +4,6 @@ using UnityEngine;
 public class Finish : MonoBehaviour
 {
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public virtual void Start()
 	{

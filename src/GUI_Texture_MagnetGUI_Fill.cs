@@ -4,9 +4,6 @@ using UnityEngine;
 public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public float native_width = 1920f;
 
 	public float native_height = 1080f;
@@ -37,9 +34,6 @@ public class GUI_Texture_MagnetGUI_Fill : MonoBehaviour
 
 	public GameObject magnetGUI_Star;
 
-	//
-	// Methods
-	//
 	public virtual void Start()
 	{
 		// The star flashes once when the magnet starts and again at MagnetEnd.

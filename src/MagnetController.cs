@@ -5,14 +5,8 @@ using System.Collections;
 public class MagnetController : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	private int time = 10;
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public IEnumerator Start()
 	{

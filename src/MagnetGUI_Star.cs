@@ -5,9 +5,6 @@ using System.Collections;
 public class MagnetGUI_Star : MonoBehaviour
 {
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public IEnumerator Start()
 	{

@@ -4,16 +4,10 @@ using UnityEngine;
 public class Magnet_Trigger : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public GameObject effect;
 
 	public GameObject magnetGUI;
 
-	//
-	// Methods
-	//
 	// Update is called once per frame
 	public virtual void Update()
 	{

@@ -5,9 +5,6 @@ using System.Collections;
 public class Message_TimesUp : MonoBehaviour
 {
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public IEnumerator Start()
 	{

@@ -4,9 +4,6 @@ using UnityEngine;
 public class Shadow : MonoBehaviour
 {
 
-	//
-	// Methods
-	//
 	public virtual void Start()
 	{
 	}

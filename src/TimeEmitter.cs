@@ -5,9 +5,6 @@ using System.Collections;
 public class TimeEmitter : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public GameObject[] money;
 
 	public int moneyQTY = 3;
@@ -18,9 +15,6 @@ public class TimeEmitter : MonoBehaviour
 
 	public int IntervalB = 2;
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public IEnumerator Start()
 	{

@@ -4,14 +4,8 @@ using UnityEngine;
 public class Time_Trigger : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public string score = "M";
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public virtual void Start()
 	{

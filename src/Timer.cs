@@ -5,9 +5,6 @@ using System.Collections;
 public class Timer : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public float native_width = 1920f;
 
 	public float native_height = 1080f;
@@ -50,9 +47,6 @@ public class Timer : MonoBehaviour
 
 	public float truetime = 150f;
 
-	//
-	// Methods
-	//
 	public virtual void OnGUI()
 	{
 		GUI.depth = depth;

@@ -5,9 +5,6 @@ using System.Collections;
 public class TimesUp : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public float native_width = 1920f;
 
 	public float native_height = 1080f;
@@ -40,9 +37,6 @@ public class TimesUp : MonoBehaviour
 
 	public float textCount;
 
-	//
-	// Methods
-	//
 	public virtual void OnGUI()
 	{
 		GUI.depth = depth;

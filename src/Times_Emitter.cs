@@ -5,9 +5,6 @@ using System.Collections;
 public class Times_Emitter : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public GameObject[] money;
 
 	public int moneyQTY = 3;
@@ -18,9 +15,6 @@ public class Times_Emitter : MonoBehaviour
 
 	public int IntervalB = 2;
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public IEnumerator Start()
 	{

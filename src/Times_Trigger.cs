@@ -4,18 +4,12 @@ using UnityEngine;
 public class Times_Trigger : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public GameObject effect;
 
 	public Transform player;
 
 	public GameObject star;
 
-	//
-	// Methods
-	//
 	// Use this for initialization
 	public virtual void Start()
 	{

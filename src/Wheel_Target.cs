@@ -4,18 +4,12 @@ using UnityEngine;
 public class Wheel_Target : MonoBehaviour
 {
 
-	//
-	// Fields
-	//
 	public float position_01;
 
 	public float position_02;
 
 	public float position_03;
 
-	//
-	// Methods
-	//
 	public virtual void Update()
 	{
 		// Snaps only the x coordinate to the lane matching Character_Move.position (1, 2 or 3); y
