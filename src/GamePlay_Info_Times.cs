@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Run-count readout, drawn as a button in the scaled 1920x1080 layout.
+/// Multiplier readout, drawn as a button in the scaled 1920x1080 layout.
 /// </summary>
 [Serializable]
 public class GamePlay_Info_Times : MonoBehaviour

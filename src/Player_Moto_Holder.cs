@@ -7,12 +7,12 @@ public class Player_Moto_Holder : MonoBehaviour
 	public float counter;
 	private float h;
 	private float v;
-	private float horozontalSpeed;
+	private float horizontalSpeed;
 	private float verticalSpeed;
 
 	public Player_Moto_Holder()
 	{
-		horozontalSpeed = 2f;
+		horizontalSpeed = 2f;
 		verticalSpeed = 2f;
 	}
 
@@ -31,7 +31,7 @@ public class Player_Moto_Holder : MonoBehaviour
 				if (counter > 1f)
 				{
 					// A drag of 5 pixels to the right turns the model 10 degrees the other way.
-					h = horozontalSpeed * touch.deltaPosition.x;
+					h = horizontalSpeed * touch.deltaPosition.x;
 					transform.Rotate(0f, -h, 0f, Space.World);
 					if (!GetComponent<AudioSource>().isPlaying)
 					{

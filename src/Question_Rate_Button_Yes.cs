@@ -8,7 +8,7 @@ public class Question_Rate_Button_Yes : MonoBehaviour
 
 	
 	public void  Start (){
-		// The found object is stored but never used by the methods shown here.
+		// The found object is stored but never used.
 		controller = GameObject.Find ("Controller");
 	}
 	

@@ -94,7 +94,6 @@ public class ScoreTable_Info_Total : MonoBehaviour
 		{
 			textCount = Controller.total;
 			transform.parent.GetComponent<AudioSource>().Stop();
-			textCount = Controller.total;
 		}
 		text = textCount.ToString("F0");
 	}
